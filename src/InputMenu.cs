@@ -28,6 +28,7 @@ public class InputMenu : MonoBehaviour
     void Start()
     {
         UpdateQualityLabel();
+        UpdateVolumeLabel();
     }
 
     // Update is called once per frame
@@ -60,16 +61,19 @@ public class InputMenu : MonoBehaviour
     public void SetVolume(float value)
     {
         AudioListener.volume = value;
+        UpdateVolumeLabel();
     }
 
     public void OffVolume()
     {
         AudioListener.volume = 0f;
+        UpdateVolumeLabel();
     }
 
     public void OnVolume()
     {
         AudioListener.volume = 1f;
+        UpdateVolumeLabel();
     }
 
     void UpdateQualityLabel()

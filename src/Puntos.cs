@@ -105,10 +105,12 @@ fuego = GameObject.Find("GameManager").GetComponent<Fuegos>();
             pelota.DetenerMovimiento();
             nave.enabled = false;
             // reloj makes Timer add this level's time and destroy itself. puntosNivelTerminado
-            // keeps the score as it stood when the level ended.
+            // keeps the score as it stood when the level ended, and PuntosMundo1 shows it as the
+            // Tiamat points record.
             reloj = true;
             masEscena = true;
             puntosNivelTerminado = puntos;
+            puntosMundo1 = puntosNivelTerminado;
 
             if(SceneManager.GetActiveScene().buildIndex == 10 || SceneManager.GetActiveScene().buildIndex == 20 || SceneManager.GetActiveScene().buildIndex == 30|| SceneManager.GetActiveScene().buildIndex == 40|| SceneManager.GetActiveScene().buildIndex == 50 || SceneManager.GetActiveScene().buildIndex == 60 || SceneManager.GetActiveScene().buildIndex == 70 )
         {

@@ -37,8 +37,9 @@ public class Timer : MonoBehaviour
         if(Puntos.reloj)//is reloj estatic) es un condicional para que se detenga el cronometro cuando se pierda el nivel
         {
             // Destroy is deferred to the end of the frame. The rest of Update still runs, adds the
-            // time and shows the new total. OnDestroy then copies the level time.
-            Destroy(this.gameObject);
+            // time and shows the new total. OnDestroy then copies the level time. Only this
+            // component goes: the object it shares with Puntos and Vidas stays.
+            Destroy(this);
                 tiempoParcial += tiempoEnSegundos; //es para sumar los tiempos/ o en este caso el tiempo de cada nivel
                 
         }
