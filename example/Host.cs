@@ -82,11 +82,11 @@ public static class Host
         else if (o.GetComponent<Button>()?.interactable != false) onClick(value);
     }
 
-    /// <summary>The active scene, every active object, then the sounds and ads since the last show.</summary>
+    /// <summary>The active scene with the volume and time scale, every active object, then the sounds and ads since the last show.</summary>
     static void Show(TextWriter output)
     {
         var scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene();
-        output.WriteLine($"scene {scene.buildIndex} {scene.name}");
+        output.WriteLine(FormattableString.Invariant($"scene {scene.buildIndex} {scene.name}, volume {AudioListener.volume}, time scale {Time.timeScale}"));
         foreach (GameObject o in Engine.Objects.Where(o => o.activeInHierarchy))
         {
             Transform t = o.transform;

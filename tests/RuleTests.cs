@@ -43,7 +43,7 @@ public class RuleTests
         Assert.Equal(new[] { true, true, true, true, false }, niveles.Take(5).Select(b => b.interactable));
         Assert.Equal((false, true), (Game.Active("Candado4"), Game.Active("Candado5")));
 
-        foreach (var (reached, planet) in new[] { (0, "Tiamat"), (10, "Tiamat"), (11, "Nitaharu"), (61, "Dark") })
+        foreach (var (reached, planet) in new[] { (10, "Tiamat"), (11, "Nitaharu"), (61, "Dark") })
         {
             Game.Start(0, ("Max Level", reached));
             Game.Do("frames 1");

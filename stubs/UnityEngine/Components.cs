@@ -31,7 +31,7 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-        public readonly List<string> triggers = new List<string>();
+        readonly List<string> triggers = new List<string>();
 
         public void SetFloat(string name, float value) => floats[name] = value;
 

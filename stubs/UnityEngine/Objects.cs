@@ -74,8 +74,6 @@ namespace UnityEngine
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-
-        public bool CompareTag(string value) => gameObject.CompareTag(value);
     }
 
     public class Behaviour : Component
