@@ -26,12 +26,7 @@ public static class Scenes
         return o;
     }
 
-    static Text Label(string name, GameObject parent = null, string text = "")
-    {
-        Text t = Obj(name, parent).AddComponent<Text>();
-        t.text = text;
-        return t;
-    }
+    static Text Label(string name, GameObject parent = null) => Obj(name, parent).AddComponent<Text>();
 
     static GameObject Wire(string name, Action<float> onClick, GameObject parent = null, bool button = true)
     {

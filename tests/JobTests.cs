@@ -232,6 +232,7 @@ public class JobTests
     public void ThePauseMenuStopsTimeAndSetsQualityVolumeRestartAndExit()
     {
         Game.Start(3);
+        Vidas.vidas = 1;
         Game.Do("frames 1", "click Pausa");
         Assert.Equal((0f, 0.15f, true), (Time.timeScale, AudioListener.volume, Game.Active("PauseMenu")));
         float time = Time.time;
@@ -241,7 +242,8 @@ public class JobTests
         Assert.Equal((1f, 1f, false), (Time.timeScale, AudioListener.volume, Game.Active("PauseMenu")));
 
         Game.Do("click Pausa", "click Reiniciar2", "frames 2");
-        Assert.Equal((3, 2000, 1f), (Game.Loaded, Puntos.puntos, Time.timeScale));
+        Assert.Equal((3, 5, 2000, 1f), (Game.Loaded, Vidas.vidas, Puntos.puntos, Time.timeScale));
+        Assert.Equal(" + 2000 Points", Game.Text("TxtInicio"));
         Game.Do("click Pausa", "click QualityDown", "click Volume 0.3");
         Assert.Equal(("Very High", 0.3f), (Game.Text("QualityLevel"), AudioListener.volume));
         Game.Do("click VolumeOff");

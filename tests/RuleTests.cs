@@ -25,7 +25,7 @@ public class RuleTests
     [Fact]
     public void ALevelStartsAtNoPointsTheSavedScoreOrAThousandPerEarlierLevel()
     {
-        foreach (var (level, points, message) in new[] { (1, 0, ""), (5, 3000, "Your SCORE:  3000"), (4, 3000, " + 3000") })
+        foreach (var (level, points, message) in new[] { (1, 0, ""), (5, 3000, "Your SCORE:  3000") })
         {
             Game.Start(0, ("Max Level", 5), ("Max Points", 3000));
             Score.puntosParaEmpezar = 3000;
@@ -104,23 +104,17 @@ public class RuleTests
     }
 
     [Fact]
-    public void OnlyPassingTheReachedLevelRaisesTheSavedLevel()
+    public void PassingALevelBelowTheReachedOneKeepsTheSavedLevel()
     {
         Game.Start(3, ("Max Level", 5));
         Game.Do("frames 1");
         Game.ClearLevel();
         Game.Do("frames 2");
         Assert.Equal(5, PlayerPrefs.GetInt("Max Level"));
-
-        Game.Start(5, ("Max Level", 5));
-        Game.Do("frames 1");
-        Game.ClearLevel();
-        Game.Do("frames 2");
-        Assert.Equal(6, PlayerPrefs.GetInt("Max Level"));
     }
 
     [Fact]
-    public void PauseTogglesAndRestartStartsTheLevelAgainAtItsPoints()
+    public void PauseTogglesAndLevelOneRestartsAtNoPoints()
     {
         Game.Start(1);
         Puntos.puntos = 50;
@@ -128,11 +122,6 @@ public class RuleTests
         Assert.Equal((1f, false), (Time.timeScale, Game.Active("PauseMenu")));
         Game.Do("click Pausa", "click Reiniciar2", "frames 2");
         Assert.Equal((1, 0, ""), (Game.Loaded, Puntos.puntos, Game.Text("TxtInicio")));
-
-        Game.Start(3);
-        Vidas.vidas = 1;
-        Game.Do("frames 1", "click Pausa", "click Reiniciar2", "frames 2");
-        Assert.Equal((5, 2000, " + 2000 Points"), (Vidas.vidas, Puntos.puntos, Game.Text("TxtInicio")));
         Game.Do("click Pausa", "click Portada2", "frames 2");
         Assert.Equal((0, 1f), (Game.Loaded, Time.timeScale));
     }

@@ -42,7 +42,6 @@ namespace UnityEngine
 
     public enum RigidbodyConstraints
     {
-        None = 0,
         FreezeRotation = 112
     }
 

@@ -60,7 +60,7 @@ namespace UnityEngine
 
         internal static int IndexOf(string name) => buildList.Where(s => s.Value.name == name).Select(s => s.Key).DefaultIfEmpty(-1).First();
 
-        /// <summary>Objects built from here on are the scene's; this one and its children are taken out, as a prefab.</summary>
+        /// <summary>Takes the object and its children out of the scene, as a prefab that only Instantiate copies in.</summary>
         public static void MakePrefab(GameObject prefab)
         {
             objects.Remove(prefab);
