@@ -14,14 +14,16 @@ public class InterstitialIndio : MonoBehaviour
     }
 
     /// <summary>
-    /// Does nothing if no ad has loaded yet; after it shows, a new one is requested right away.
+    /// Does nothing if no ad has loaded yet; after it shows, a new one is requested right away, and
+    /// the shown one is destroyed once the player closes it.
     /// </summary>
     public void showInterstitialAd()
     {
         if (interstitial.IsLoaded())
         {
             interstitial.Show();
-            interstitial.Destroy();
+            InterstitialAd mostrado = interstitial;
+            mostrado.OnAdClosed += (sender, args) => mostrado.Destroy();
 
             RequestInterstitialAds();
         }

@@ -50,6 +50,9 @@ public class Pelota : MonoBehaviour
 
         if (!enJuego)
         {
+            // Read here, once a frame; FixedUpdate can miss a press between its steps. Not while
+            // paused, when no step runs.
+            if (Input.GetButtonDown("Fire1") && Time.timeScale > 0) ajugar = true;
             contadorPelota.enabled = (true);
             contadorPelota.color = (Color.white);
             contadorPelota.text = (tiempo.ToString("00"));

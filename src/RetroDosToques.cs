@@ -45,6 +45,7 @@ public class RetroDosToques : MonoBehaviour
         if (col.gameObject.tag == "Jefe")
         {
             Destruccion();
+            return;
         }
         DestruccionPorPartes();        
     }

@@ -56,7 +56,7 @@ public class RetroUnToque : MonoBehaviour
         // Detached before the deferred Destroy so the group's child count drops this frame.
         transform.SetParent(null);
 
-        Puntos.puntos += 10;
+        Puntos.puntos += puntosBicho;
         puntos.GanarPuntos();
         Destroy(gameObject);
     }    

@@ -14,9 +14,8 @@ public class RotateSistema : MonoBehaviour
     {
         transform.Rotate(Vector3.up, RotationSpeed * Time.deltaTime);
 
-        // OrbitDegrees is applied whole every frame, without Time.deltaTime. At 360 the position
-        // comes back to the same place each frame. target must be assigned.
-        transform.RotateAround(target.position, Vector3.up, OrbitDegrees); //ESTE ES EL QUE MUEVE LA ORBITA
+        // OrbitDegrees is turned per second around the target, which must be assigned.
+        transform.RotateAround(target.position, Vector3.up, OrbitDegrees * Time.deltaTime); //ESTE ES EL QUE MUEVE LA ORBITA
 
 
     }

@@ -14,9 +14,9 @@ public class TransiccionEscena : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Both axes grow 0.5 per second from 0 and reach 1 after 2 seconds. Z scale stays 0.
-        x += 0.5f * Time.deltaTime;
-        y += 0.5f * Time.deltaTime;
+        // Both axes grow 0.5 per second from 0 and stay at 1 from 2 seconds on. Z scale stays 0.
+        x = Mathf.Min(x + 0.5f * Time.deltaTime, 1f);
+        y = Mathf.Min(y + 0.5f * Time.deltaTime, 1f);
 
 	Bichos.transform.localScale= new Vector3(x,y, 0);
 

@@ -114,7 +114,9 @@ public class JobTests
         Assert.Equal(new[] { "ad banner 320x50 loaded at Top", "ad interstitial loaded" }, Engine.events);
         Engine.events.Clear();
         Game.Do("click Anuncio");
-        Assert.Equal(new[] { "ad interstitial shown", "ad interstitial destroyed", "ad interstitial loaded" }, Engine.events);
+        Assert.Equal(new[] { "ad interstitial shown", "ad interstitial loaded" }, Engine.events);
+        Game.Do("frames 1");
+        Assert.Equal("ad interstitial destroyed", Engine.events[2]);
         Game.Do("click NuevaPartida", "frames 2");
         Assert.Contains("ad banner destroyed", Engine.events);
     }
@@ -275,13 +277,14 @@ public class JobTests
         Assert.Equal(0.342f, Game.Obj("Planeta").transform.rotation.y, 3);
         Assert.Equal(-0.174f, Game.Obj("PlanetaInferior").transform.rotation.x, 3);
         Assert.Equal(-0.423f, Game.Obj("Contenedor").transform.rotation.x, 3);
-        Assert.Equal(0.766f, Game.Obj("Luna").transform.rotation.y, 3);
-        Vector3 luna = Game.Obj("Luna").transform.position;
-        Assert.Equal((11f, 6f), (MathF.Round(luna.x, 3), MathF.Round(luna.y, 3)));
+        Assert.Equal(-0.766f, Game.Obj("Luna").transform.rotation.y, 3);
         Assert.NotEqual(Quaternion.identity, Game.Obj("Calveno").transform.rotation);
         Vector3 scale = Game.Obj("Bichos").transform.localScale;
         Assert.Equal((0.5f, 0.5f, 0f), (MathF.Round(scale.x, 3), MathF.Round(scale.y, 3), scale.z));
         Vector3 bicho = Game.Obj("Bicho1").transform.position;
         Assert.True(bicho.x >= -4 && bicho.x <= 4 && bicho.y >= -4 && bicho.y <= 4 && bicho.z == 0);
+        Game.Do("frames 25");
+        Vector3 luna = Game.Obj("Luna").transform.position;
+        Assert.Equal((5f, 6f), (MathF.Round(luna.x, 3), MathF.Round(luna.y, 3)));
     }
 }

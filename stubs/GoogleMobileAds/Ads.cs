@@ -1,5 +1,6 @@
-// Stand-in for the Google Mobile Ads SDK: no network; an ad that is asked for loads at once, and
-// loading, showing and destroying are told to the host through Engine.events.
+// Stand-in for the Google Mobile Ads SDK: no network; an ad that is asked for loads at once, a shown
+// interstitial is closed at the end of the next frame, and loading, showing and destroying are told
+// to the host through Engine.events.
 using System;
 using UnityEngine;
 
@@ -61,11 +62,16 @@ namespace GoogleMobileAds.Api
             Engine.events.Add("ad interstitial loaded");
         }
 
+        public event EventHandler<EventArgs> OnAdClosed;
+
         public bool IsLoaded() => loaded;
 
+        /// <summary>The player looks at the ad for a frame, then closes it.</summary>
         public void Show()
         {
-            if (loaded) Engine.events.Add("ad interstitial shown");
+            if (!loaded) return;
+            Engine.events.Add("ad interstitial shown");
+            Engine.atFrameEnd.Add(() => OnAdClosed?.Invoke(this, EventArgs.Empty));
         }
 
         public void Destroy()

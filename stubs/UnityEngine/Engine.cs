@@ -31,6 +31,9 @@ namespace UnityEngine
         /// <summary>Where print and the scripts' exceptions go.</summary>
         public static TextWriter log = Console.Error;
 
+        /// <summary>Run at the end of the next frame, as services outside the game answer back.</summary>
+        internal static readonly List<Action> atFrameEnd = new List<Action>();
+
         /// <summary>Set by Application.Quit.</summary>
         public static bool quit;
 
@@ -43,6 +46,7 @@ namespace UnityEngine
         {
             objects.Clear();
             events.Clear();
+            atFrameEnd.Clear();
             quit = false;
             Time.timeScale = 1;
             Time.now = 0;
@@ -99,6 +103,11 @@ namespace UnityEngine
                 Object o = destroys[0];
                 destroys.RemoveAt(0);
                 Remove(o);
+            }
+            foreach (Action a in atFrameEnd.ToList())
+            {
+                atFrameEnd.Remove(a);
+                a();
             }
             if (pendingScene >= 0) Load(pendingScene);
         }
