@@ -34,10 +34,8 @@ public class InterstitialIndio : MonoBehaviour
 
         string adUnitId = "ca-app-pub-0000000000000000/1111111111";
 
-        string intersitial = adUnitId;
-
         // Initialize an InterstitialAd.
-        this.interstitial = new InterstitialAd(intersitial);
+        this.interstitial = new InterstitialAd(adUnitId);
 
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
