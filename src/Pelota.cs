@@ -87,10 +87,9 @@ public class Pelota : MonoBehaviour
             if (Input.GetButtonDown("Fire1") || (!enJuego && fondoTouch.pulsado) || (!enJuego && ajugar))
             {
 
-                float navePosicionX = this.nave.transform.position.x;
                 // Reads the z component of the rotation quaternion, not an angle; it scales the
                 // sideways launch force.
-                float navePosicionZ = this.nave.transform.rotation.z;
+                float naveRotacionZ = this.nave.transform.rotation.z;
 
                 enJuego = true;
                 ajugar = false;
@@ -99,7 +98,7 @@ public class Pelota : MonoBehaviour
                 // Detaches from the ship so the ball moves on its own; Reset parents it again.
                 transform.SetParent(null);
                 transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
-                float velocidadX = (-velocidadInicial * navePosicionZ) * 20;
+                float velocidadX = (-velocidadInicial * naveRotacionZ) * 20;
 
                 rig.AddRelativeForce(new Vector3(velocidadX, (velocidadInicial * 55), 0) * Time.fixedDeltaTime);
 
