@@ -40,9 +40,9 @@ public class Menu : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        foreach (Button Nivel in Niveles)
+        foreach (Button nivel in Niveles)
         {
-            Nivel.interactable = false;
+            nivel.interactable = false;
         }
 
         foreach (GameObject candado in Candados)

@@ -74,8 +74,8 @@ public class ParticulaColor : MonoBehaviour
 
 
         // The effect is offset 2 units along -Z and removed after 2 seconds.
-        GameObject efectoCreado2 = Instantiate(explosion, transform.position + new Vector3(0, 0, -2), Quaternion.identity);
-        Destroy(efectoCreado2, 2);
+        GameObject efectoCreado = Instantiate(explosion, transform.position + new Vector3(0, 0, -2), Quaternion.identity);
+        Destroy(efectoCreado, 2);
     }
 
 

@@ -60,8 +60,8 @@ public class RetroDosToques : MonoBehaviour
 
     public void Destruccion()
     {
-        GameObject explosion2 = Instantiate(explosionMorada, transform.position + new Vector3(0, 0, -1), Quaternion.identity);
-        Destroy(explosion2,1f);
+        GameObject explosion = Instantiate(explosionMorada, transform.position + new Vector3(0, 0, -1), Quaternion.identity);
+        Destroy(explosion,1f);
         Destroy(gameObject);
         // Destroy waits until frame end, so this still runs; detaching makes the group's child
         // count drop this frame.

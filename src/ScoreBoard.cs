@@ -51,9 +51,9 @@ void Update()
 			{
 				if(PlayerPrefs.GetInt(i + "HScore") < newScore)
 				{
-					int k = PlayerPrefs.GetInt(i + "HScore");
+					int oldScore = PlayerPrefs.GetInt(i + "HScore");
 					PlayerPrefs.SetInt(i + "HScore", newScore);
-					newScore = k;
+					newScore = oldScore;
 				}
 			}
 			else
