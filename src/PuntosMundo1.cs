@@ -25,7 +25,7 @@ public class PuntosMundo1 : MonoBehaviour
         if (Puntos.puntosMundo1 >= GetMaxPoints1())
         {
             txtPuntosTiamat.text = Puntos.puntosMundo1.ToString("00000");
-            SaveTime(Puntos.puntosMundo1);
+            SavePoints1(Puntos.puntosMundo1);
         }
     }
 
@@ -35,7 +35,7 @@ public class PuntosMundo1 : MonoBehaviour
 
     }
 
-    public void SaveTime(float currentPoints1)
+    public void SavePoints1(float currentPoints1)
     {
         PlayerPrefs.SetFloat("Best Points Tiamat", currentPoints1);
 

@@ -4,12 +4,12 @@ public class RandomMove : MonoBehaviour
 {
     private float tiempo;
     public float cantidad;
-    private float cadenciaDisparoPorSegundo = 0.3f;
+    private float segundosEntreMovimientos = 0.3f;
 
     void Update()
     {
         // Moves at most once every 0.3 s.
-        if (Time.time - tiempo >= cadenciaDisparoPorSegundo)
+        if (Time.time - tiempo >= segundosEntreMovimientos)
         {
             tiempo = Time.time;
             Movimiento();
