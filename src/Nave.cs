@@ -50,7 +50,7 @@ public class Nave : MonoBehaviour
         transform.localScale = new Vector3(1, 1, 1);
         // The position is overwritten on the next line, so only the assignment decides where the
         // ship ends up.
-        transform.Translate((posicionInicial * 1f) * Time.deltaTime);
+        transform.Translate(posicionInicial * Time.deltaTime);
         transform.position = posicionInicial;
     }
 
