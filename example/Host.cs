@@ -1,4 +1,4 @@
-// Host example: the typed input of shared/scenes.md, one command a line, fed to the game as the
+// Host example: the typed input listed in the README, one command a line, fed to the game as the
 // engine would: frames, buttons, axes, tilt, touches, clicks, collisions, and `show`.
 using System;
 using System.Globalization;

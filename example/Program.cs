@@ -1,5 +1,5 @@
 // Host example: does the engine's part for the game's scripts, on the stand-ins in stubs/. It
-// registers the build list, starts at the title and reads typed input (shared/scenes.md) until
+// registers the build list, starts at the title and reads typed input (see the README) until
 // the input ends or the game quits. PlayerPrefs and the player log stay in the working directory.
 using System;
 using System.IO;

@@ -1,5 +1,5 @@
 // Host example: builds the game's scenes in code, as the engine would load them from its scene
-// files, following the layout of shared/scenes.md: objects, components, the fields the inspector
+// files, following the game's scene layout: objects, components, the fields the inspector
 // sets, tags, inactive panels, prefabs kept out of the scene, and what each button calls.
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test a job of shared/scenes.md, driven as a player would.</summary>
+/// <summary>One test per feature of the game, driven as a player would.</summary>
 public class JobTests
 {
     [Fact]
